@@ -35,7 +35,7 @@ public class EventHandlingHuman : EventTrigger
         else
         {
             this.GetComponent<Renderer>().material.color = Color.green;
-            GameObject myTextObject = GameObject.Find("TXTRespiratorye");
+            GameObject myTextObject = GameObject.Find("TXTRespiratory");
             if (myTextObject != null)
             {
                 my_text = myTextObject.GetComponent<Text>();

@@ -95,9 +95,7 @@ public class OpenSound : MonoBehaviour
 		case "Lateral_Incisor_R (1)":
 			audioSource.clip = Resources.Load ("Sound/324Lateral Incisor") as AudioClip;
 			break;
-		// Each label must match the stripped model name exactly as written. Changing only its
-		// wording stops that model from finding its clip.
-		case "Molar (1)st_L":
+		case "Molar_1st_L":
 			audioSource.clip = Resources.Load ("Sound/325Molar 1st") as AudioClip;
 			break;
 		case "Molar_1st_R":
