@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine: the scene objects, components and transforms that src/ calls,
 // with only the members src/ uses and the few that the start (example/) needs to drive them.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -35,9 +36,12 @@ namespace UnityEngine
         public T GetComponent<T>() where T : class => components.OfType<T>().FirstOrDefault();
         public T[] GetComponents<T>() where T : class => components.OfType<T>().ToArray();
 
-        public T AddComponent<T>() where T : Component, new()
+        public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
+
+        public Component AddComponent(Type componentType)
         {
-            T component = new T { gameObject = this };
+            Component component = (Component)Activator.CreateInstance(componentType);
+            component.gameObject = this;
             components.Add(component);
             return component;
         }
