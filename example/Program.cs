@@ -58,12 +58,13 @@ public class Scene
             Scripts[view.Name] = (MonoBehaviour)new GameObject(view.Name).AddComponent(view);
             foreach (FieldInfo field in ObjectFields(view)) Make(SceneName(view, field.Name), view);
         }
-        foreach (MonoBehaviour script in GameObject.All.SelectMany(g => g.GetComponents<MonoBehaviour>()).Where(s => s is not RotateOBJ))
+        List<MonoBehaviour> scripts = GameObject.All.SelectMany(g => g.GetComponents<MonoBehaviour>()).ToList();
+        foreach (MonoBehaviour script in scripts.Where(s => s is not RotateOBJ))
         {
             foreach (FieldInfo field in ObjectFields(script.GetType()))
                 field.SetValue(script, Named(field.Name == "Model" ? script.name.Substring(3) : SceneName(script.GetType(), field.Name)));
         }
-        foreach (MonoBehaviour script in GameObject.All.SelectMany(g => g.GetComponents<MonoBehaviour>()).ToList()) Call(script, "Start");
+        foreach (MonoBehaviour script in scripts) Call(script, "Start");
     }
 
     static IEnumerable<FieldInfo> ObjectFields(Type script) =>
