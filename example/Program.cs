@@ -90,7 +90,8 @@ public class Scene
     /// <summary>A menu (only MainMenu open), or a part of Human1 with its button.</summary>
     GameObject Make(string name, Type view)
     {
-        if (Named(name) != null || name.StartsWith("BTN")) return Named(name);
+        GameObject found = Named(name);
+        if (found != null || name.StartsWith("BTN")) return found;
         GameObject made = new GameObject(name);
         if (name.EndsWith("Menu") || name.StartsWith("Menu"))
         {
@@ -109,11 +110,13 @@ public class Scene
         return made;
     }
 
-    static bool Call(Component target, string method)
+    static void Call(Component target, string method) =>
+        target.GetType().GetMethod(method, AnyInstance, Type.EmptyTypes)?.Invoke(target, null);
+
+    /// <summary>Calls the method on every component of the object that has it, as the engine's messages do.</summary>
+    static void Send(GameObject target, string method)
     {
-        MethodInfo found = target.GetType().GetMethod(method, AnyInstance, Type.EmptyTypes);
-        found?.Invoke(target, null);
-        return found != null;
+        foreach (Component c in target.GetComponents<Component>()) Call(c, method);
     }
 
     /// <summary>One frame: the touches are down, and every active script runs Update.</summary>
@@ -138,10 +141,10 @@ public class Scene
     {
         Vector3 start = Camera.WorldToScreenPoint(Human1.transform.position);
         Input.mousePosition = start;
-        foreach (Component c in Human1.GetComponents<Component>()) Call(c, "OnMouseDown");
+        Send(Human1, "OnMouseDown");
         Input.mousePosition = start + new Vector3(delta.x, delta.y, 0);
-        foreach (Component c in Human1.GetComponents<Component>()) Call(c, "OnMouseDrag");
-        foreach (Component c in Human1.GetComponents<Component>()) Call(c, "OnMouseUp");
+        Send(Human1, "OnMouseDrag");
+        Send(Human1, "OnMouseUp");
     }
 
     void Scroll(float amount)
@@ -190,7 +193,7 @@ public class Scene
                 GameObject tapped = Named(rest);
                 if (tapped == null) return "no object " + rest;
                 if (!tapped.activeInHierarchy) return rest + " is not shown";
-                foreach (Component c in tapped.GetComponents<Component>()) Call(c, "OnMouseDown");
+                Send(tapped, "OnMouseDown");
                 return "tapped " + rest;
             case "swipe" when numbers.Length == 2:
                 Gesture((new Vector2(300, 300), delta));
