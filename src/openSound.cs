@@ -157,22 +157,19 @@ public class OpenSound : MonoBehaviour
 			audioSource.clip = Resources.Load ("Sound/329Premolar 2nd") as AudioClip;
 			break;
 
-		// From here on the sides are not symmetric. Each of these bones is matched only under the
-		// side letter written in its label, so a model stored under the other side falls through
-		// with no clip.
-		case "Clavicle_L":
+		case "Clavicle_R":
 			audioSource.clip = Resources.Load ("Sound/003Clavicle") as AudioClip;
 			break;
-		case "Humerus_L":
+		case "Humerus_R":
 			audioSource.clip = Resources.Load ("Sound/004Humerus") as AudioClip;
 			break;
-		case "Radius_L":
+		case "Radius_R":
 			audioSource.clip = Resources.Load ("Sound/005Radius") as AudioClip;
 			break;
-		case "Scapula_L":
+		case "Scapula_R":
 			audioSource.clip = Resources.Load ("Sound/006Scapula") as AudioClip;
 			break;
-		case "Ulna_L":
+		case "Ulna_R":
 			audioSource.clip = Resources.Load ("Sound/007Ulna") as AudioClip;
 			break;
 		case "Carpals_R":

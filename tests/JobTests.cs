@@ -189,6 +189,7 @@ public class JobTests
 
     [Theory]
     [InlineData("OpenSound", "Molar_1st_L", "325Molar 1st")]
+    [InlineData("OpenSound", "Humerus_R", "004Humerus")]
     [InlineData("OpenSound2", "Sternum", "245Sternum")]
     [InlineData("OpenSound3", "Biceps_R", "155Biceps")]
     [InlineData("OpenSound4", "Pectoralis_L", "010Pectoralis")]
