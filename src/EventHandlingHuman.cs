@@ -13,9 +13,9 @@ public class EventHandlingHuman : EventTrigger
     public static GameObject LastModel = null;
     private Text my_text;
     /// <summary>
-    /// Static, so every part shares this one flag, and each Start resets it to true.
+    /// Each part keeps its own flag, and its Start resets it to true.
     /// </summary>
-    private static bool bState = true;
+    private bool bState = true;
 
     public void Start()
     {

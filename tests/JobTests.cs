@@ -183,8 +183,12 @@ public class JobTests
         Scene scene = Run("OpenRespiratory.OpenRespiratoryModel", "tap Lung_L");
         Assert.Equal(Color.green, Colour(scene, "Lung_L"));
         Assert.Equal("Lung L", Title(scene, "TXTRespiratory"));
+        scene.Run("tap Lung_R");
+        Assert.Equal(Color.green, Colour(scene, "Lung_R"));
+        Assert.Equal("Lung R", Title(scene, "TXTRespiratory"));
         scene.Run("tap Lung_L");
         Assert.Equal(Scene.BoneTone, Colour(scene, "Lung_L"));
+        Assert.Equal(Color.green, Colour(scene, "Lung_R"));
     }
 
     [Theory]
