@@ -25,9 +25,11 @@ public class OpenSound2: UnityEngine.MonoBehaviour {
         // ArgumentOutOfRangeException and nothing plays. If the "Model" key was never saved,
         // GetString returns an empty string, which also throws here.
         SoundName = SoundName.Substring (3, SoundName.Length-3);
-		// A new AudioSource is added on every call, so repeated selections leave several sources
-		// on this GameObject. Only the one created here gets the clip and the Play call.
-		AudioSource showAudio = this.gameObject.AddComponent<AudioSource> ();
+		// The GameObject keeps one AudioSource, added on the first call and reused after it; its
+		// clip is cleared, so an unmatched name does not replay the last one.
+		AudioSource showAudio = this.gameObject.GetComponent<AudioSource> ();
+		if (showAudio == null) showAudio = this.gameObject.AddComponent<AudioSource> ();
+		showAudio.clip = null;
         // Matching is exact and case-sensitive against the trimmed name. Object names that differ
         // in case or separator (for example "Rib L1" instead of "Rib_L1") fall through to default.
         switch (SoundName)
@@ -444,13 +446,13 @@ public class OpenSound2: UnityEngine.MonoBehaviour {
                 break;
         }
 		// This logs the GameObject's name, not the selected part, so it identifies which object
-		// received the new AudioSource.
+		// holds the AudioSource.
 		Debug.Log ("audioSource name: "+this.name);
 		// The volume is set to full here, overriding the component default, so every description
 		// plays at the same loudness.
 		showAudio.volume = 1.0f;
 		// playOnAwake is cleared so the source only plays through the explicit Play call below.
-		// Because the component is added at runtime, nothing has played before this point.
+		// Because the component is added at runtime, it never played on awake.
 		showAudio.playOnAwake = false;
         showAudio.Play();
     }

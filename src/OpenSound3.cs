@@ -42,10 +42,11 @@ public class OpenSound3 : MonoBehaviour
         // ArgumentOutOfRangeException, and nothing plays.
         SoundName = SoundName.Substring(3, SoundName.Length - 3);
 
-        // Each call adds another AudioSource to this GameObject rather than reusing one. After
-        // several picks, the object carries one source per call, and earlier ones keep whatever
-        // clip they were given.
-        AudioSource TestAudio = this.gameObject.AddComponent<AudioSource>();
+        // The first call adds an AudioSource to this GameObject and later calls reuse it, so a new
+        // pick replaces the clip of the last one. The clip is cleared before matching.
+        AudioSource TestAudio = this.gameObject.GetComponent<AudioSource>();
+        if (TestAudio == null) TestAudio = this.gameObject.AddComponent<AudioSource>();
+        TestAudio.clip = null;
         
         // The labels are compared exactly and are case-sensitive, so a name that differs by case,
         // spacing or spelling matches nothing. With no match and no default branch, the clip stays

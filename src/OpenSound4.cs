@@ -15,8 +15,8 @@ public class OpenSound4 : MonoBehaviour
 
     }
     /// <summary>
-    /// Each call adds a new AudioSource to this GameObject and never removes it, so repeated
-    /// selections leave one extra source per call on the object.
+    /// The first call adds an AudioSource to this GameObject, and later calls reuse it, so a new
+    /// selection replaces the clip that an earlier one started.
     /// </summary>
     public void OpenMod()
     {
@@ -28,9 +28,11 @@ public class OpenSound4 : MonoBehaviour
         // carry a three-character prefix before the part name.
         SoundName = SoundName.Substring(3, SoundName.Length - 3);
 
-        // The source is added before the switch, so an unmatched name still gets a source with no
+        // The source's clip is cleared before the switch, so an unmatched name leaves it with no
         // clip.
-        AudioSource audioSource = gameObject.AddComponent<AudioSource>();
+        AudioSource audioSource = gameObject.GetComponent<AudioSource>();
+        if (audioSource == null) audioSource = gameObject.AddComponent<AudioSource>();
+        audioSource.clip = null;
         // Matching is exact and case-sensitive. Left and right variants ("_L" and "_R") load the
         // same clip, so both must be listed for either side to play.
         switch (SoundName)

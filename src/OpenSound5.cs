@@ -14,8 +14,8 @@ public class OpenSound5 : MonoBehaviour
 
     }
     /// <summary>
-    /// Each call adds another AudioSource that is never removed. Earlier sources keep any clip they
-    /// were given, but Play is called only on the new one.
+    /// The first call adds an AudioSource, and later calls reuse it, so a new clip replaces the
+    /// one an earlier call started.
     /// </summary>
     public void OpenMod()
     {
@@ -26,9 +26,11 @@ public class OpenSound5 : MonoBehaviour
         // prefix length is not checked against its content.
         SoundName = SoundName.Substring(3, SoundName.Length - 3);
 
-        // The source exists before matching, so a name with no case still adds a clipless
-        // AudioSource.
-        AudioSource audioSource = gameObject.AddComponent<AudioSource>();
+        // The source's clip is cleared before matching, so a name with no case leaves it
+        // clipless.
+        AudioSource audioSource = gameObject.GetComponent<AudioSource>();
+        if (audioSource == null) audioSource = gameObject.AddComponent<AudioSource>();
+        audioSource.clip = null;
         // Labels must match the stripped name exactly, including case and underscores. Some parts
         // have a single label with no "_L" or "_R" variant, while paired parts list both.
         switch (SoundName)

@@ -14,7 +14,7 @@ public class OpenSound6 : MonoBehaviour
 
     }
     /// <summary>
-    /// A fresh AudioSource is added on every call and stays on the GameObject afterwards.
+    /// An AudioSource is added on the first call and reused by every later one.
     /// </summary>
     public void OpenMod()
     {
@@ -23,7 +23,9 @@ public class OpenSound6 : MonoBehaviour
         // string shorter than three characters throws here.
         SoundName = SoundName.Substring(3, SoundName.Length - 3);
 
-        AudioSource audioSource = gameObject.AddComponent<AudioSource>();
+        AudioSource audioSource = gameObject.GetComponent<AudioSource>();
+        if (audioSource == null) audioSource = gameObject.AddComponent<AudioSource>();
+        audioSource.clip = null;
         // Exact, case-sensitive match against the stripped name. Paired parts need both "_L" and
         // "_R" entries to share one clip.
         switch (SoundName)

@@ -25,14 +25,15 @@ public class OpenSound : MonoBehaviour
 
 		AudioSource audioSource;
 
-		// Every call adds another AudioSource to this GameObject and never removes or reuses an
-		// earlier one. A clip started by an earlier call is therefore not stopped when a new one
-		// starts, and the components build up for the life of the object.
-		audioSource = gameObject.AddComponent<AudioSource>() as AudioSource;
+		// Every call reuses this GameObject's one AudioSource, so a new clip replaces the one an
+		// earlier call started. Its clip is cleared first, so a name with no case plays nothing.
+		audioSource = gameObject.GetComponent<AudioSource>();
+		if (audioSource == null) audioSource = gameObject.AddComponent<AudioSource>() as AudioSource;
+		audioSource.clip = null;
 
 		// Matching is exact and case-sensitive, so each label must equal the stripped name
 		// character for character, including spaces and suffixes such as " (1)". A name with no
-		// case leaves the new source's clip unset, and Play then has no clip to sound.
+		// case leaves the source's clip unset, and Play then has no clip to sound.
 		switch (SoundName) {
 
 		// Each path is relative to a Resources folder and has no file extension. Resources.Load
@@ -482,8 +483,7 @@ public class OpenSound : MonoBehaviour
 		
 		// Logs the GameObject's name, not the model name or the clip that was chosen.
 		Debug.Log("audioSource name: " + this.name);
-        // Sets full volume on the new source only. Sources added by earlier calls keep their own
-        // settings.
+        // Sets full volume on the source.
         audioSource.volume = 1f;
         // AddComponent has already run Awake by this point, so this setting does not affect the
         // playback below. Play starts the sound directly.

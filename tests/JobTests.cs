@@ -201,8 +201,9 @@ public class JobTests
     [InlineData("OpenSound6", "Pons", "029Pons")]
     public void Narration_PlaysTheSelectedPartsClip(string speaker, string part, string clip)
     {
-        Run("press " + part, speaker + ".OpenMod");
-        Assert.Equal(new[] { clip }, AudioSource.Played);
+        Scene scene = Run("press " + part, speaker + ".OpenMod", speaker + ".OpenMod");
+        Assert.Equal(new[] { clip, clip }, AudioSource.Played);
+        Assert.Single(scene.Scripts[speaker].gameObject.GetComponents<AudioSource>());
     }
 
     [Fact]

@@ -48,10 +48,12 @@ public class RuleTests
         scene.Run("OpenSound.OpenMod");
         Assert.Empty(scene.Scripts["OpenSound"].gameObject.GetComponents<AudioSource>());
 
+        scene.Run("press Sternum");
+        scene.Run("OpenSound2.OpenMod");
         PlayerPrefs.SetString("Model", "BTNNothing");
         scene.Run("OpenSound2.OpenMod");
         Assert.Null(Assert.Single(scene.Scripts["OpenSound2"].gameObject.GetComponents<AudioSource>()).clip);
-        Assert.Empty(AudioSource.Played);
+        Assert.Equal(new[] { "245Sternum" }, AudioSource.Played);
     }
 
     [Fact]
