@@ -8,7 +8,8 @@ using UnityEngine.UI;
 public class OpenModel : MonoBehaviour {
     public GameObject Model;
     /// <summary>
-    /// Static, so all OpenModel buttons share one highlighted part; each Start sets it to null.
+    /// Static, so all OpenModel buttons share one highlighted part; a button's Start leaves it as it
+    /// is, so a menu opened later still restores it.
     /// </summary>
     public static GameObject LastModel;
     public AudioClip otherClip;
@@ -16,7 +17,6 @@ public class OpenModel : MonoBehaviour {
     private Color mats;
     void Start() {
         bState = true;
-        LastModel = null;
         try {
             mats = new Color(0.815f, 0.735f, 0.642f, 1f);
             Debug.Log("mat: " + mats);
