@@ -140,7 +140,7 @@ public class OpenDigestive : MonoBehaviour {
             string what = "Digestive";
             // Underscores become spaces so object-style names read as words, for example
             // "Facial_Deep" becomes "Facial Deep".
-            what = what.Replace("_", " "); ;			
+            what = what.Replace("_", " ");			
             text.text = what;
         }
 	}

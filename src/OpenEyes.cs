@@ -99,7 +99,7 @@ public class OpenEyes : MonoBehaviour {
             // Get the text component of the GameObject
             Text text = obj.GetComponent<Text>();
             string what = "Eyes";
-            what = what.Replace("_", " "); ;			
+            what = what.Replace("_", " ");			
             text.text = what;
         }
 	}

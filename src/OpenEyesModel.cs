@@ -49,7 +49,7 @@ public class OpenEyesModel : MonoBehaviour {
             // The label comes from the first child's Text, so the button must have a Text child at
             // index 0.
             string what = gameObject.transform.GetChild(0).GetComponent<Text>().text;
-            what = what.Replace("_", " "); ;			
+            what = what.Replace("_", " ");			
             text.text = what;
         }
 	}

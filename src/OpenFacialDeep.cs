@@ -279,7 +279,7 @@ public class OpenFacialDeep : MonoBehaviour {
             // Get the text component of the GameObject
             Text text = obj.GetComponent<Text>();
             string what = "Facial_Deep";
-            what = what.Replace("_", " "); ;			
+            what = what.Replace("_", " ");			
             text.text = what;
         }
 	}

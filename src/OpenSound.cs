@@ -28,7 +28,7 @@ public class OpenSound : MonoBehaviour
 		// Every call reuses this GameObject's one AudioSource, so a new clip replaces the one an
 		// earlier call started. Its clip is cleared first, so a name with no case plays nothing.
 		audioSource = gameObject.GetComponent<AudioSource>();
-		if (audioSource == null) audioSource = gameObject.AddComponent<AudioSource>() as AudioSource;
+		if (audioSource == null) audioSource = gameObject.AddComponent<AudioSource>();
 		audioSource.clip = null;
 
 		// Matching is exact and case-sensitive, so each label must equal the stripped name
