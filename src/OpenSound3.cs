@@ -44,9 +44,9 @@ public class OpenSound3 : MonoBehaviour
 
         // The first call adds an AudioSource to this GameObject and later calls reuse it, so a new
         // pick replaces the clip of the last one. The clip is cleared before matching.
-        AudioSource TestAudio = this.gameObject.GetComponent<AudioSource>();
-        if (TestAudio == null) TestAudio = this.gameObject.AddComponent<AudioSource>();
-        TestAudio.clip = null;
+        AudioSource audioSource = this.gameObject.GetComponent<AudioSource>();
+        if (audioSource == null) audioSource = this.gameObject.AddComponent<AudioSource>();
+        audioSource.clip = null;
         
         // The labels are compared exactly and are case-sensitive, so a name that differs by case,
         // spacing or spelling matches nothing. With no match and no default branch, the clip stays
@@ -59,330 +59,330 @@ public class OpenSound3 : MonoBehaviour
             // AudioClip" cast also gives null when the asset there is not an AudioClip. In both
             // cases the source ends up with no clip.
             case "Leg_Lower_R":
-                TestAudio.clip = Resources.Load("Sound/174Legower") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/174Legower") as AudioClip;
                 break;
             case "Abductor_Digiti_Minimi_Foot_R":
-                TestAudio.clip = Resources.Load("Sound/175Abductor Digiti Minimi Foot") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/175Abductor Digiti Minimi Foot") as AudioClip;
                 break;
             case "Abductor_Hallucis_R":
-                TestAudio.clip = Resources.Load("Sound/176Abductor Hallucis") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/176Abductor Hallucis") as AudioClip;
                 break;
             case "Dorsal_Interossei_Foot_R":
-                TestAudio.clip = Resources.Load("Sound/177Dorsal Interossei Foot") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/177Dorsal Interossei Foot") as AudioClip;
                 break;
             case "Extensor_Digitorum_Brevis_R":
-                TestAudio.clip = Resources.Load("Sound/178Extensor Digitorum Brevis") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/178Extensor Digitorum Brevis") as AudioClip;
                 break;
             case "Extensor_Digitorum_Longus_R":
-                TestAudio.clip = Resources.Load("Sound/179Extensor Digitorumongus") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/179Extensor Digitorumongus") as AudioClip;
                 break;
             case "Extensor_Hallucis_Longus_R":
-                TestAudio.clip = Resources.Load("Sound/180Extensor Hallucisongus") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/180Extensor Hallucisongus") as AudioClip;
                 break;
             case "Flexor_Digiti_Minimi_Brevis_R":
-                TestAudio.clip = Resources.Load("Sound/181Flexor Digiti Minimi Brevis") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/181Flexor Digiti Minimi Brevis") as AudioClip;
                 break;
             case "Flexor_Digitorum_Brevis_R":
-                TestAudio.clip = Resources.Load("Sound/182Flexor Digitorum Brevis") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/182Flexor Digitorum Brevis") as AudioClip;
                 break;
             case "Flexor_Hallucis_Longus_R":
-                TestAudio.clip = Resources.Load("Sound/183Flexor Hallucisongus") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/183Flexor Hallucisongus") as AudioClip;
                 break;
             case "Flexor_Hallucis_R":
-                TestAudio.clip = Resources.Load("Sound/184Flexor Hallucis") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/184Flexor Hallucis") as AudioClip;
                 break;
             case "Gastrocnemius_R":
-                TestAudio.clip = Resources.Load("Sound/185Gastrocnemius") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/185Gastrocnemius") as AudioClip;
                 break;
             case "Peroneus_Brevis_R":
-                TestAudio.clip = Resources.Load("Sound/186Peroneus Brevis") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/186Peroneus Brevis") as AudioClip;
                 break;
             case "Peroneus_Longus_R":
-                TestAudio.clip = Resources.Load("Sound/187Peroneusongus") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/187Peroneusongus") as AudioClip;
                 break;
             case "Peroneus_Tertius_R":
-                TestAudio.clip = Resources.Load("Sound/188Peroneus Tertius") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/188Peroneus Tertius") as AudioClip;
                 break;
             case "Retinaculum_Ankle_R":
-                TestAudio.clip = Resources.Load("Sound/189Retinaculum Ankle") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/189Retinaculum Ankle") as AudioClip;
                 break;
             case "Soleus_R":
-                TestAudio.clip = Resources.Load("Sound/190Soleus") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/190Soleus") as AudioClip;
                 break;
             case "Tibialis_R":
-                TestAudio.clip = Resources.Load("Sound/191Tibialis") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/191Tibialis") as AudioClip;
                 break;
             case "Leg_Upper_R":
-                TestAudio.clip = Resources.Load("Sound/192Leg Upper") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/192Leg Upper") as AudioClip;
                 break;
             case "Abductor_Brevis_R":
-                TestAudio.clip = Resources.Load("Sound/193Abductor Brevis") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/193Abductor Brevis") as AudioClip;
                 break;
             case "Abductor_Longus_R":
-                TestAudio.clip = Resources.Load("Sound/194Abductorongus") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/194Abductorongus") as AudioClip;
                 break;
             case "Abductor_Mangus_R":
-                TestAudio.clip = Resources.Load("Sound/195Abductor Mangus") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/195Abductor Mangus") as AudioClip;
                 break;
             case "Biceps_femoris_R":
-                TestAudio.clip = Resources.Load("Sound/196Biceps femoris") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/196Biceps femoris") as AudioClip;
                 break;
             case "Gluteus_Maximus_R":
-                TestAudio.clip = Resources.Load("Sound/197Gluteus Maximus") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/197Gluteus Maximus") as AudioClip;
                 break;
             case "Gluteus_Medius_R":
-                TestAudio.clip = Resources.Load("Sound/198Gluteus Medius") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/198Gluteus Medius") as AudioClip;
                 break;
             case "Gracilis_R":
-                TestAudio.clip = Resources.Load("Sound/199Gracilis") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/199Gracilis") as AudioClip;
                 break;
             case "Iliotibial_Tract_R":
-                TestAudio.clip = Resources.Load("Sound/200Iliotibial Tract") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/200Iliotibial Tract") as AudioClip;
                 break;
             case "Pectineus_R":
-                TestAudio.clip = Resources.Load("Sound/201Pectineus") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/201Pectineus") as AudioClip;
                 break;
             case "Rectus_Femoris_R":
-                TestAudio.clip = Resources.Load("Sound/202Rectus Femoris") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/202Rectus Femoris") as AudioClip;
                 break;
             case "Sartorius_R":
-                TestAudio.clip = Resources.Load("Sound/203Sartorius") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/203Sartorius") as AudioClip;
                 break;
             case "Semimembranosus_R":
-                TestAudio.clip = Resources.Load("Sound/204Semimembranosus") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/204Semimembranosus") as AudioClip;
                 break;
             case "Semitendinosus_R":
-                TestAudio.clip = Resources.Load("Sound/205Semitendinosus") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/205Semitendinosus") as AudioClip;
                 break;
             case "Tensor_Fascia_Latae_R":
-                TestAudio.clip = Resources.Load("Sound/206Tensor Fasciaatae") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/206Tensor Fasciaatae") as AudioClip;
                 break;
             case "Vastus_Lateralis_R":
-                TestAudio.clip = Resources.Load("Sound/207Vastusateralis") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/207Vastusateralis") as AudioClip;
                 break;
             case "Vastus_Medialis_R":
-                TestAudio.clip = Resources.Load("Sound/208Vastus Medialis") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/208Vastus Medialis") as AudioClip;
                 break;
             // From here on, a left and a right label share one recording. Both sides must point at
             // the same path, so renaming a file means changing both branches.
             case "Corrugator_L":
-                TestAudio.clip = Resources.Load("Sound/071Corrugator") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/071Corrugator") as AudioClip;
                 break;
             case "Corrugator_R":
-                TestAudio.clip = Resources.Load("Sound/071Corrugator") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/071Corrugator") as AudioClip;
                 break;
             case "Depressor_Labii_Inferioris_L":
-                TestAudio.clip = Resources.Load("Sound/072Depressorabii Inferioris") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/072Depressorabii Inferioris") as AudioClip;
                 break;
             case "Depressor_Labii_Inferioris_R":
-                TestAudio.clip = Resources.Load("Sound/072Depressorabii Inferioris") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/072Depressorabii Inferioris") as AudioClip;
                 break;
             case "Depressor_Supercilii_L":
-                TestAudio.clip = Resources.Load("Sound/073Depressor Supercilii") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/073Depressor Supercilii") as AudioClip;
                 break;
             case "Depressor_Supercilii_R":
-                TestAudio.clip = Resources.Load("Sound/073Depressor Supercilii") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/073Depressor Supercilii") as AudioClip;
                 break;
             case "Levator_Anguli_Oris_L":
-                TestAudio.clip = Resources.Load("Sound/074Levator Anguli Oris") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/074Levator Anguli Oris") as AudioClip;
                 break;
             case "Levator_Anguli_Oris_R":
-                TestAudio.clip = Resources.Load("Sound/074Levator Anguli Oris") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/074Levator Anguli Oris") as AudioClip;
                 break;
             case "Levator_Labii_Superioris_Alaeque_Nasi_L":
-                TestAudio.clip = Resources.Load("Sound/075Levatorabii Superioris Alaeque Nasi") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/075Levatorabii Superioris Alaeque Nasi") as AudioClip;
                 break;
             case "Levator_Labii_Superioris_Alaeque_Nasi_R":
-                TestAudio.clip = Resources.Load("Sound/075Levatorabii Superioris Alaeque Nasi") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/075Levatorabii Superioris Alaeque Nasi") as AudioClip;
                 break;
             case "Levator_Labii_Superioris_L":
-                TestAudio.clip = Resources.Load("Sound/076Levatorabii Superioris") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/076Levatorabii Superioris") as AudioClip;
                 break;
             case "Levator_Labii_Superioris_R":
-                TestAudio.clip = Resources.Load("Sound/076Levatorabii Superioris") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/076Levatorabii Superioris") as AudioClip;
                 break;
             case "Mentalis_L":
-                TestAudio.clip = Resources.Load("Sound/077Mentalis") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/077Mentalis") as AudioClip;
                 break;
             case "Mentalis_R":
-                TestAudio.clip = Resources.Load("Sound/077Mentalis") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/077Mentalis") as AudioClip;
                 break;
             case "Procerus_L":
-                TestAudio.clip = Resources.Load("Sound/078Procerus") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/078Procerus") as AudioClip;
                 break;
             case "Procerus_R":
-                TestAudio.clip = Resources.Load("Sound/078Procerus") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/078Procerus") as AudioClip;
                 break;
             case "Risorius_L":
-                TestAudio.clip = Resources.Load("Sound/079Risorius") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/079Risorius") as AudioClip;
                 break;
             case "Risorius_R":
-                TestAudio.clip = Resources.Load("Sound/079Risorius") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/079Risorius") as AudioClip;
                 break;
             case "Zygomaticus_Major_L":
-                TestAudio.clip = Resources.Load("Sound/080Zygomaticus Major") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/080Zygomaticus Major") as AudioClip;
                 break;
             case "Zygomaticus_Major_R":
-                TestAudio.clip = Resources.Load("Sound/080Zygomaticus Major") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/080Zygomaticus Major") as AudioClip;
                 break;
             case "Zygomaticus_Minor_L":
-                TestAudio.clip = Resources.Load("Sound/081Zygomaticus Minor") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/081Zygomaticus Minor") as AudioClip;
                 break;
             case "Zygomaticus_Minor_R":
-                TestAudio.clip = Resources.Load("Sound/081Zygomaticus Minor") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/081Zygomaticus Minor") as AudioClip;
                 break;
             // The hand and arm entries are right side only, like the leg entries above.
             case "Abductor_Digiti_Minimi_Hand_R":
-                TestAudio.clip = Resources.Load("Sound/152Abductor Digiti Minimi Hand") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/152Abductor Digiti Minimi Hand") as AudioClip;
                 break;
             case "Abductor_Pollicis_Longus_R":
-                TestAudio.clip = Resources.Load("Sound/153Abductor Pollicisongus") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/153Abductor Pollicisongus") as AudioClip;
                 break;
             case "Abductor_Pollicis_R":
-                TestAudio.clip = Resources.Load("Sound/154Abductor Pollicis") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/154Abductor Pollicis") as AudioClip;
                 break;
             case "Biceps_R":
-                TestAudio.clip = Resources.Load("Sound/155Biceps") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/155Biceps") as AudioClip;
                 break;
             case "Brachialis_R":
-                TestAudio.clip = Resources.Load("Sound/156Brachialis") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/156Brachialis") as AudioClip;
                 break;
             case "Brachioradialis_R":
-                TestAudio.clip = Resources.Load("Sound/157Brachioradialis") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/157Brachioradialis") as AudioClip;
                 break;
             case "Brevis_R":
-                TestAudio.clip = Resources.Load("Sound/158Brevis") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/158Brevis") as AudioClip;
                 break;
             case "Deltoid_R":
-                TestAudio.clip = Resources.Load("Sound/159Deltoid") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/159Deltoid") as AudioClip;
                 break;
             case "Dorsal_Interossei_Hand_R":
-                TestAudio.clip = Resources.Load("Sound/160Dorsal Interossei Hand") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/160Dorsal Interossei Hand") as AudioClip;
                 break;
             case "Extensor_Carpi_Radialis_Brevis_R":
-                TestAudio.clip = Resources.Load("Sound/161Extensor Carpiadialis Brevis") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/161Extensor Carpiadialis Brevis") as AudioClip;
                 break;
             case "Extensor_Carpi_Radialis_Longues_R":
-                TestAudio.clip = Resources.Load("Sound/162Extensor Carpiadialisongues") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/162Extensor Carpiadialisongues") as AudioClip;
                 break;
             case "Extensor_Carpi_Ulnaris_R":
-                TestAudio.clip = Resources.Load("Sound/163Extensor Carpi Ulnaris") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/163Extensor Carpi Ulnaris") as AudioClip;
                 break;
             case "Extensor_Digitorum_R":
-                TestAudio.clip = Resources.Load("Sound/164Extensor Digitorum") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/164Extensor Digitorum") as AudioClip;
                 break;
             case "Extensor_Pollicis_Brevis_R":
-                TestAudio.clip = Resources.Load("Sound/165Extensor Pollicis Brevis") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/165Extensor Pollicis Brevis") as AudioClip;
                 break;
             case "Extensor_Pollicis_Longus_R":
-                TestAudio.clip = Resources.Load("Sound/166Extensor Pollicisongus") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/166Extensor Pollicisongus") as AudioClip;
                 break;
             case "Flexor_Carpi_Radialis_R":
-                TestAudio.clip = Resources.Load("Sound/167Flexor Carpiadialis") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/167Flexor Carpiadialis") as AudioClip;
                 break;
             case "Flexor_Carpi_Ulnaris_R":
-                TestAudio.clip = Resources.Load("Sound/168Flexor Carpi Ulnaris") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/168Flexor Carpi Ulnaris") as AudioClip;
                 break;
             case "Flexor_Digitorum_Profundus_R":
-                TestAudio.clip = Resources.Load("Sound/169Flexor Digitorum Profundus") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/169Flexor Digitorum Profundus") as AudioClip;
                 break;
             case "Flexor_Digitorum_Superficialis_R":
-                TestAudio.clip = Resources.Load("Sound/170Flexor Digitorum Superficialis") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/170Flexor Digitorum Superficialis") as AudioClip;
                 break;
             case "Lumbrical_R":
-                TestAudio.clip = Resources.Load("Sound/171Lumbrical") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/171Lumbrical") as AudioClip;
                 break;
             case "Retinaculum_Wrist_R":
-                TestAudio.clip = Resources.Load("Sound/172Retinaculum Wrist") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/172Retinaculum Wrist") as AudioClip;
                 break;
             case "Triceps_R":
-                TestAudio.clip = Resources.Load("Sound/173Triceps") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/173Triceps") as AudioClip;
                 break;
             // "Hyoid" has no side suffix, so its stored value carries only the three-character
             // prefix before the name.
             case "Hyoid":
-                TestAudio.clip = Resources.Load("Sound/209Hyoid") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/209Hyoid") as AudioClip;
                 break;
             // Both sides load a path that holds only the number, with no name after it. The asset
             // in Resources must be named exactly "210" for this to resolve.
             case "Levator_Scapulaes_L":
-                TestAudio.clip = Resources.Load("Sound/210") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/210") as AudioClip;
                 break;
             case "Levator_Scapulaes_R":
-                TestAudio.clip = Resources.Load("Sound/210") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/210") as AudioClip;
                 break;
             case "Mylohyoid_L":
-                TestAudio.clip = Resources.Load("Sound/211Mylohyoid") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/211Mylohyoid") as AudioClip;
                 break;
             case "Mylohyoid_R":
-                TestAudio.clip = Resources.Load("Sound/211Mylohyoid") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/211Mylohyoid") as AudioClip;
                 break;
             case "Omohyoid_L":
-                TestAudio.clip = Resources.Load("Sound/212Omohyoid") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/212Omohyoid") as AudioClip;
                 break;
             case "Omohyoid_R":
-                TestAudio.clip = Resources.Load("Sound/212Omohyoid") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/212Omohyoid") as AudioClip;
                 break;
             case "Platysma_L":
-                TestAudio.clip = Resources.Load("Sound/213Platysma") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/213Platysma") as AudioClip;
                 break;
             case "Platysma_R":
-                TestAudio.clip = Resources.Load("Sound/213Platysma") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/213Platysma") as AudioClip;
                 break;
             case "Scalenus_Midius_L":
-                TestAudio.clip = Resources.Load("Sound/214Scalenus Midius") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/214Scalenus Midius") as AudioClip;
                 break;
             case "Scalenus_Midius_R":
-                TestAudio.clip = Resources.Load("Sound/214Scalenus Midius") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/214Scalenus Midius") as AudioClip;
                 break;
             case "Semispinalis_Capitis_L":
-                TestAudio.clip = Resources.Load("Sound/215Semispinalis Capitis") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/215Semispinalis Capitis") as AudioClip;
                 break;
             case "Semispinalis_Capitis_R":
-                TestAudio.clip = Resources.Load("Sound/215Semispinalis Capitis") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/215Semispinalis Capitis") as AudioClip;
                 break;
             case "Splenius_Capitis_L":
-                TestAudio.clip = Resources.Load("Sound/216Splenius Capitis") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/216Splenius Capitis") as AudioClip;
                 break;
             case "Splenius_Capitis_R":
-                TestAudio.clip = Resources.Load("Sound/216Splenius Capitis") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/216Splenius Capitis") as AudioClip;
                 break;
             case "Sternocleidomastoid_L":
-                TestAudio.clip = Resources.Load("Sound/217Sternocleidomastoid") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/217Sternocleidomastoid") as AudioClip;
                 break;
             case "Sternocleidomastoid_R":
-                TestAudio.clip = Resources.Load("Sound/217Sternocleidomastoid") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/217Sternocleidomastoid") as AudioClip;
                 break;
             case "Sternohyoid_L":
-                TestAudio.clip = Resources.Load("Sound/218Sternohyoid") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/218Sternohyoid") as AudioClip;
                 break;
             case "Sternohyoid_R":
-                TestAudio.clip = Resources.Load("Sound/218Sternohyoid") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/218Sternohyoid") as AudioClip;
                 break;
             // Trunk entries use the same left/right sharing as the face and neck entries.
             case "External_Oblique_L":
-                TestAudio.clip = Resources.Load("Sound/008External Oblique") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/008External Oblique") as AudioClip;
                 break;
             case "External_Oblique_R":
-                TestAudio.clip = Resources.Load("Sound/008External Oblique") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/008External Oblique") as AudioClip;
                 break;
             case "Internal_Oblique_L":
-                TestAudio.clip = Resources.Load("Sound/009Internal Oblique") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/009Internal Oblique") as AudioClip;
                 break;
             case "Internal_Oblique_R":
-                TestAudio.clip = Resources.Load("Sound/009Internal Oblique") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/009Internal Oblique") as AudioClip;
                 break;
             case "Pectoralis_L":
-                TestAudio.clip = Resources.Load("Sound/010Pectoralis") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/010Pectoralis") as AudioClip;
                 break;
             case "Pectoralis_R":
-                TestAudio.clip = Resources.Load("Sound/010Pectoralis") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/010Pectoralis") as AudioClip;
                 break;
             case "Rectus_Abdomini_L":
-                TestAudio.clip = Resources.Load("Sound/011Rectus Abdomini") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/011Rectus Abdomini") as AudioClip;
                 break;
             case "Rectus_Abdomini_R":
-                TestAudio.clip = Resources.Load("Sound/011Rectus Abdomini") as AudioClip;
+                audioSource.clip = Resources.Load("Sound/011Rectus Abdomini") as AudioClip;
                 break;
 
 
@@ -395,11 +395,11 @@ public class OpenSound3 : MonoBehaviour
         // which branch was taken.
         Debug.Log("audioSource name: " + name);
         // A volume of 1.0 is the top of the AudioSource range of 0 to 1.
-        TestAudio.volume = 1.0f;
+        audioSource.volume = 1.0f;
         // The source is started explicitly by the next line, so playOnAwake is turned off here.
-        TestAudio.playOnAwake = false;
+        audioSource.playOnAwake = false;
         // Play starts the clip picked in the switch.
-        TestAudio.Play();
+        audioSource.Play();
 
 
 

@@ -31,7 +31,7 @@ public class RotateOBJ : MonoBehaviour
     float LastcurrentFingersDistance;
     float LastscaleFactor = 0f;
 
-    private float horozontalSpeed = 0.25f;
+    private float horizontalSpeed = 0.25f;
     private float speed = 10.0f;
     private float TouchZoomSpeed = 0.1f;
     private float ZoomMinBound = 0.1f;
@@ -90,7 +90,7 @@ public class RotateOBJ : MonoBehaviour
             {
                 // Example: a 40-pixel swipe right gives x = 10, turning Human 10 degrees about its
                 // Y axis.
-                float x = horozontalSpeed * touch.deltaPosition.x;
+                float x = horizontalSpeed * touch.deltaPosition.x;
 
                 Human.transform.Rotate(0f, -x, 0f);
             }
